@@ -187,7 +187,7 @@ public class GameControler : MonoBehaviour {
         // Each scene load counts as one game played. The count is saved and posted before dealing.
         SaveAndLoadManager.saveAndLoadManager.jumlahMain += 1;
         SaveAndLoadManager.saveAndLoadManager.SavePlayerInfo();
-        GooglePlayScript.AddScoreToLeaderBoard("YOUR_LEADERBOARD_ID_PLAYED", SaveAndLoadManager.saveAndLoadManager.jumlahMain);
+        GooglePlayScript.AddScoreToLeaderBoard(GPGSIds.leaderboard_most_to_play, SaveAndLoadManager.saveAndLoadManager.jumlahMain);
 
         RandomDeck();
 	}
@@ -195,9 +195,11 @@ public class GameControler : MonoBehaviour {
     // Update is called once per frame
     void Update() {
         // Checks for round end only while a round is live. Without this guard, CheckingAmountDot
-        // would score the same round again on every frame.
+        // would score the same round again on every frame, or Gapleh would after a Poldan.
         if (isEndGame == false) {
             Poldan();
+        }
+        if (isEndGame == false) {
             Gapleh();
         }
 
@@ -341,6 +343,7 @@ public class GameControler : MonoBehaviour {
 
                     // Com1 has led, so com2 plays next.
                     currentTurn = 2;
+                    idPlayerDownCard = 0;
 
                     Debug.Log("Current Turn :" + currentTurn);
                     Debug.Log("Left Val: " + leftVal);
@@ -378,6 +381,7 @@ public class GameControler : MonoBehaviour {
                     cardsC2.RemoveAt(i);
 
                     currentTurn = 3;
+                    idPlayerDownCard = 1;
 
                     Debug.Log("Current Turn :" + currentTurn);
                     Debug.Log("Left Val: " + leftVal);
@@ -415,6 +419,7 @@ public class GameControler : MonoBehaviour {
                     cardsC3.RemoveAt(i);
 
                     currentTurn = 4;
+                    idPlayerDownCard = 2;
 
                     Debug.Log("Current Turn :" + currentTurn);
                     Debug.Log("Left Val: " + leftVal);
@@ -454,6 +459,7 @@ public class GameControler : MonoBehaviour {
                     cardsP.RemoveAt(i);
 
                     currentTurn = 1;
+                    idPlayerDownCard = 3;
                     // The player's lead ends their turn, so side choice and highlights are cleared
                     // before com1 plays.
                     leftButton.interactable = false;
@@ -528,6 +534,7 @@ public class GameControler : MonoBehaviour {
                             cardsDrop[tempCard.bottomVal] += 1;
                             cardsC1.RemoveAt(i);
                             currentTurn = 2;
+                            idPlayerDownCard = 0;
 
                             Debug.Log("Current Turn :" + currentTurn);
                             Debug.Log("Left Val: " + leftVal);
@@ -581,6 +588,7 @@ public class GameControler : MonoBehaviour {
                             cardsDrop[tempCard.bottomVal] += 1;
                             cardsC2.RemoveAt(i);
                             currentTurn = 3;
+                            idPlayerDownCard = 1;
 
                             Debug.Log("Current Turn :" + currentTurn);
                             Debug.Log("Left Val: " + leftVal);
@@ -633,6 +641,7 @@ public class GameControler : MonoBehaviour {
                             cardsDrop[tempCard.bottomVal] += 1;
                             cardsC3.RemoveAt(i);
                             currentTurn = 4;
+                            idPlayerDownCard = 2;
 
                             Debug.Log("Current Turn :" + currentTurn);
                             Debug.Log("Left Val: " + leftVal);
@@ -1999,6 +2008,7 @@ public class GameControler : MonoBehaviour {
         cardsP.RemoveAt(tempIndex);
 
         currentTurn = 1;
+        idPlayerDownCard = 3;
         leftButton.interactable = false;
         rightButton.interactable = false;
         leftHighlight.SetActive(false);
@@ -2722,7 +2732,7 @@ public class GameControler : MonoBehaviour {
                             pesan.text = "Oooh no, you lost on this game";
 
                             SaveAndLoadManager.saveAndLoadManager.jumlahKalah += 1;
-                            GooglePlayScript.AddScoreToLeaderBoard("YOUR_LEADERBOARD_ID_LOST", SaveAndLoadManager.saveAndLoadManager.jumlahKalah);
+                            GooglePlayScript.AddScoreToLeaderBoard(GPGSIds.leaderboard_rt_stay, SaveAndLoadManager.saveAndLoadManager.jumlahKalah);
                             break;
                     }
                     break;
@@ -2747,7 +2757,7 @@ public class GameControler : MonoBehaviour {
                             RTTerpilih.text = "Kamu";
                             pesan.text = "Yaah, sayang sekali kamu jadi RT pada game ini";
                             SaveAndLoadManager.saveAndLoadManager.jumlahKalah += 1;
-                            GooglePlayScript.AddScoreToLeaderBoard("YOUR_LEADERBOARD_ID_LOST", SaveAndLoadManager.saveAndLoadManager.jumlahKalah);
+                            GooglePlayScript.AddScoreToLeaderBoard(GPGSIds.leaderboard_rt_stay, SaveAndLoadManager.saveAndLoadManager.jumlahKalah);
                             break;
                     }
                     break;
@@ -2780,7 +2790,7 @@ public class GameControler : MonoBehaviour {
                             pemenangTerpilih.text = "You";
                             pesan.text = "Congratulations! You win in this game";
                             SaveAndLoadManager.saveAndLoadManager.jumlahMenang += 1;
-                            GooglePlayScript.AddScoreToLeaderBoard("YOUR_LEADERBOARD_ID_WON", SaveAndLoadManager.saveAndLoadManager.jumlahMenang);
+                            GooglePlayScript.AddScoreToLeaderBoard(GPGSIds.leaderboard_most_win, SaveAndLoadManager.saveAndLoadManager.jumlahMenang);
                             break;
                     }
                     break;
@@ -2802,7 +2812,7 @@ public class GameControler : MonoBehaviour {
                             pemenangTerpilih.text = "Kamu";
                             pesan.text = "Selamat! Kamu berhasil menang pada game ini";
                             SaveAndLoadManager.saveAndLoadManager.jumlahMenang += 1;
-                            GooglePlayScript.AddScoreToLeaderBoard("YOUR_LEADERBOARD_ID_WON", SaveAndLoadManager.saveAndLoadManager.jumlahMenang);
+                            GooglePlayScript.AddScoreToLeaderBoard(GPGSIds.leaderboard_most_win, SaveAndLoadManager.saveAndLoadManager.jumlahMenang);
                             break;
                     }
                     break;
@@ -3036,7 +3046,7 @@ public class GameControler : MonoBehaviour {
         AudioControl.audiocontrol.PlayClickSound();
         pemberitahuanKeluar = false;
         SaveAndLoadManager.saveAndLoadManager.jumlahKabur += 1;
-        GooglePlayScript.AddScoreToLeaderBoard("YOUR_LEADERBOARD_ID_QUIT", SaveAndLoadManager.saveAndLoadManager.jumlahKabur);
+        GooglePlayScript.AddScoreToLeaderBoard(GPGSIds.leaderboard_most_escape_from_game, SaveAndLoadManager.saveAndLoadManager.jumlahKabur);
         SaveAndLoadManager.saveAndLoadManager.SavePlayerInfo();
 
         SceneManager.LoadScene("Menu");
@@ -3098,7 +3108,6 @@ public class GameControler : MonoBehaviour {
         AudioControl.audiocontrol.PlayClickSound();
 
         jumlahRT.SetActive(false);
-        isEndGame = false;
         if (permainanBerakhir)
         {
             AdManager.Instance.ShowVideo();
@@ -3133,7 +3142,7 @@ public class GameControler : MonoBehaviour {
         RandomDeck();
 
         SaveAndLoadManager.saveAndLoadManager.jumlahMain += 1;
-        GooglePlayScript.AddScoreToLeaderBoard("YOUR_LEADERBOARD_ID_PLAYED", SaveAndLoadManager.saveAndLoadManager.jumlahMain);
+        GooglePlayScript.AddScoreToLeaderBoard(GPGSIds.leaderboard_most_to_play, SaveAndLoadManager.saveAndLoadManager.jumlahMain);
         SaveAndLoadManager.saveAndLoadManager.SavePlayerInfo();
     }
 

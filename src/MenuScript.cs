@@ -425,6 +425,30 @@ public class MenuScript : MonoBehaviour
                     break;
             }
         }
+        if (aktifkanSuara)
+        {
+            switch (SaveAndLoadManager.saveAndLoadManager.idBahasa)
+            {
+                case 0:
+                    suaraAktifText.text = "YES";
+                    break;
+                case 1:
+                    suaraAktifText.text = "YA";
+                    break;
+            }
+        }
+        else
+        {
+            switch (SaveAndLoadManager.saveAndLoadManager.idBahasa)
+            {
+                case 0:
+                    suaraAktifText.text = "NO";
+                    break;
+                case 1:
+                    suaraAktifText.text = "TIDAK";
+                    break;
+            }
+        }
     }
 
     //ketika suatu level di dapatkan, yang di active kan emot sesuai levelnya
