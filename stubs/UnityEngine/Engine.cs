@@ -46,16 +46,23 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Runs frames until no coroutine waits, no scene is due to load and every script has started.
+        /// Runs frames until one begins and ends with no coroutine waiting, no scene due to load
+        /// and every script started, so Update has shown the last change.
         /// </summary>
         public static void RunUntilIdle()
         {
             for (int i = 0; i < 100000 && !quit; i++)
             {
+                bool idle = Idle();
                 Frame();
-                if (coroutines.Count == 0 && sceneToLoad == null && !scene.Exists(NotStarted))
+                if (idle && Idle())
                     return;
             }
+        }
+
+        static bool Idle()
+        {
+            return coroutines.Count == 0 && sceneToLoad == null && !scene.Exists(NotStarted);
         }
 
         static bool NotStarted(GameObject go)
