@@ -183,14 +183,19 @@ static class Program
         return objects;
     }
 
+    static FieldInfo Field(object script, string field)
+    {
+        return script.GetType().GetField(field, Fields);
+    }
+
     static void Set(object script, string field, object value)
     {
-        script.GetType().GetField(field, Fields).SetValue(script, value);
+        Field(script, field).SetValue(script, value);
     }
 
     static void Hide(object script, params string[] fields)
     {
         foreach (string field in fields)
-            ((GameObject)script.GetType().GetField(field, Fields).GetValue(script)).SetActive(false);
+            ((GameObject)Field(script, field).GetValue(script)).SetActive(false);
     }
 }

@@ -14,10 +14,10 @@ namespace UnityEngine
     /// </summary>
     public static class Engine
     {
-        public const int FramesPerSecond = 60;
+        const int FramesPerSecond = 60;
         public static bool quit;
 
-        internal static int frame;
+        static int frame;
         internal static KeyCode? keyDown;
         internal static readonly List<GameObject> scene = new List<GameObject>();
         static KeyCode? keyPressed;
