@@ -97,7 +97,7 @@ public class MenuTests
         game.Send("GoToMenu");
         string about = game.Send("GoToAbout");
         Assert.Contains("[scene] About", about);
-        Assert.Contains("[text] lableJudul: About Domino RT-an", about);
+        Assert.Contains("The winning condition in this game is the player with the least number of lines", about);
         Assert.Contains("[scene] Menu", game.Send("escape"));
     }
 
