@@ -60,9 +60,8 @@ sealed class Game : IDisposable
         return text.ToString();
     }
 
-    public bool Shown(string name)
+    static bool Shown(string output, string name)
     {
-        string output = Output;
         return output.LastIndexOf("[show] " + name + "\n") > output.LastIndexOf("[hide] " + name + "\n");
     }
 
@@ -74,15 +73,18 @@ sealed class Game : IDisposable
     {
         SortedSet<string> tappable = new SortedSet<string>(StringComparer.Ordinal);
         Track(tappable, Output);
-        for (int i = 0; i < 3000 && !Shown("pemenangPermainan"); i++)
+        for (int i = 0; i < 3000; i++)
         {
-            if (Shown("pemenangPutaran"))
+            string output = Output;
+            if (Shown(output, "pemenangPermainan"))
+                return;
+            if (Shown(output, "pemenangPutaran"))
                 Send("DestroyAllCards");
-            else if (Shown("jumlahRT"))
+            else if (Shown(output, "jumlahRT"))
                 Send("StartNewGame");
-            else if (Shown("playerLewat"))
+            else if (Shown(output, "playerLewat"))
                 Send("Lewat");
-            else if (Shown("leftHighlight"))
+            else if (Shown(output, "leftHighlight"))
             {
                 Send("ThrowToLeft");
                 tappable.Clear();

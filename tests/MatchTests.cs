@@ -33,10 +33,11 @@ public class MatchTests
 
         // A pass right after a lead gives the passer a mark and takes one from the leader.
         int checkedPasses = 0;
+        List<(int at, int[] marks)> logged = Marks(output);
         foreach (Match lead in Regex.Matches(output, @"Current Turn :(\d)"))
         {
             int turn = int.Parse(lead.Groups[1].Value), leader = (turn + 2) % 4, next = turn - 1;
-            int[][] marks = Marks(output).Where(m => m.at > lead.Index).Take(2).Select(m => m.marks).ToArray();
+            int[][] marks = logged.Where(m => m.at > lead.Index).Take(2).Select(m => m.marks).ToArray();
             if (marks[1][next] == marks[0][next])
                 continue;
             int[] expected = (int[])marks[0].Clone();
