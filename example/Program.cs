@@ -92,9 +92,10 @@ static class Program
         audio.clickSound = new AudioClip { name = "clickSound" };
         audio.dominoSound = new AudioClip { name = "dominoSound" };
         SplashControler splash = Script<SplashControler>();
-        List<GameObject> objects = Scene(save, audio, Script<AdManager>(), Script<GooglePlayScript>(), splash);
+        // Unity does not order Start within a scene; the splash goes first here.
+        List<GameObject> objects = Scene(splash, save, audio, Script<AdManager>(), Script<GooglePlayScript>());
         Hide(splash, "buttonContinue");
-        // The first four keep themselves through their own Awake, so only the splash has handlers.
+        // The other four keep themselves through their own Awake, so only the splash has handlers.
         open = new List<GameObject> { splash.gameObject };
         return objects;
     }

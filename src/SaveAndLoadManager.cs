@@ -38,9 +38,11 @@ public class SaveAndLoadManager : MonoBehaviour
     {
         // Start runs once for the surviving instance, so the menu ad is asked for once per launch.
         MenuScript.munculIklan = true;
-        // Defaults here are overwritten by LoadPlayerInfo when a save file exists.
+        // Defaults here are overwritten by LoadPlayerInfo when a save file exists. It loads again
+        // here, as the splash's Start may have loaded before this one.
         RTKilat = true;
         aktifkanSuara = true;
+        LoadPlayerInfo();
     }
 
     // Update is called once per frame
