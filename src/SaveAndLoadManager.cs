@@ -82,11 +82,23 @@ public class SaveAndLoadManager : MonoBehaviour
         {
             BinaryFormatter bf = new BinaryFormatter();
             // The binder refuses any type but PlayerData in the stream, and deserialization then
-            // throws.
+            // throws; a save that can't be read keeps the current values.
             bf.Binder = new PlayerDataBinder();
             FileStream file = File.Open(Application.persistentDataPath + "/playerInfo.dat", FileMode.Open);
-            PlayerData data = (PlayerData)bf.Deserialize(file);
-            file.Close();
+            PlayerData data;
+            try
+            {
+                data = (PlayerData)bf.Deserialize(file);
+            }
+            catch (SerializationException e)
+            {
+                Debug.Log(e.Message);
+                return;
+            }
+            finally
+            {
+                file.Close();
+            }
 
             jumlahMain = data.jmlhMain;
             jumlahMenang = data.jmlhMenang;

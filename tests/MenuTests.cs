@@ -62,7 +62,8 @@ public class MenuTests
     public void ASaveOfAnotherTypeIsRefused()
     {
         using Game game = new Game(Save(new System.Collections.Generic.List<string>()));
-        Assert.Contains("[exception] SerializationException: Unexpected type in save file", game.Last);
+        Assert.Contains("[log] Unexpected type in save file", game.Last);
+        Assert.Contains("[text] buttonTapText: Tap To Continue", game.Last);
     }
 
     [Fact]
