@@ -258,7 +258,7 @@ public class MenuScript : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            AudioControl.audiocontrol.PlayClickSound();
+            // SavePengaturan and BatalKeluar play the click themselves.
             if (PengaturanIsactive)
             {
                 SavePengaturan();
@@ -269,6 +269,7 @@ public class MenuScript : MonoBehaviour
             }
             else
             {
+                AudioControl.audiocontrol.PlayClickSound();
                 keluar.SetActive(true);
                 KeluarIsActive = true;
             }
