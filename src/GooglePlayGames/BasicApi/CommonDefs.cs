@@ -10,12 +10,12 @@ namespace GooglePlayGames.BasicApi
     /// <summary>
     /// Load leaderboard data from cache or network
     /// </summary>
-    ReadCacheOrNetwork = 0,  // maps to GooglePlayGames::DataSource::READ_CACHE_OR_NETWORK
+    ReadCacheOrNetwork = 1,  // maps to GooglePlayGames::DataSource::READ_CACHE_OR_NETWORK
 
     /// <summary>
     /// Load leaderboard data from network
     /// </summary>
-    ReadNetworkOnly = 1   // maps to GooglePlayGames::DataSource::READ_NETWORK_ONLY
+    ReadNetworkOnly = 2   // maps to GooglePlayGames::DataSource::READ_NETWORK_ONLY
   };
   
   /// <summary>
