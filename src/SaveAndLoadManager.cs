@@ -27,6 +27,10 @@ public class SaveAndLoadManager : MonoBehaviour
         {
             DontDestroyOnLoad(gameObject);
             saveAndLoadManager = this;
+            // Defaults here, in Awake, come before any Start, so LoadPlayerInfo overwrites them
+            // when a save file exists, whichever Start loads it.
+            RTKilat = true;
+            aktifkanSuara = true;
         }
         else if (saveAndLoadManager != this)
         {
@@ -38,11 +42,6 @@ public class SaveAndLoadManager : MonoBehaviour
     {
         // Start runs once for the surviving instance, so the menu ad is asked for once per launch.
         MenuScript.munculIklan = true;
-        // Defaults here are overwritten by LoadPlayerInfo when a save file exists. It loads again
-        // here, as the splash's Start may have loaded before this one.
-        RTKilat = true;
-        aktifkanSuara = true;
-        LoadPlayerInfo();
     }
 
     // Update is called once per frame
