@@ -81,7 +81,8 @@ public class SaveAndLoadManager : MonoBehaviour
         {
             BinaryFormatter bf = new BinaryFormatter();
             // The binder refuses any type but PlayerData in the stream, and deserialization then
-            // throws; a save that can't be read keeps the current values.
+            // throws; a save of a plain string passes it and fails the cast. A save that can't be
+            // read keeps the current values.
             bf.Binder = new PlayerDataBinder();
             FileStream file = File.Open(Application.persistentDataPath + "/playerInfo.dat", FileMode.Open);
             PlayerData data;
@@ -89,7 +90,7 @@ public class SaveAndLoadManager : MonoBehaviour
             {
                 data = (PlayerData)bf.Deserialize(file);
             }
-            catch (SerializationException e)
+            catch (System.Exception e) when (e is SerializationException || e is System.InvalidCastException)
             {
                 Debug.Log(e.Message);
                 return;

@@ -64,6 +64,9 @@ public class MenuTests
         using Game game = new Game(Save(new System.Collections.Generic.List<string>()));
         Assert.Contains("[log] Unexpected type in save file", game.Last);
         Assert.Contains("[text] buttonTapText: Tap To Continue", game.Last);
+        using Game text = new Game(Save("hello"));
+        Assert.Contains("[log] Unable to cast", text.Last);
+        Assert.Contains("[text] buttonTapText: Tap To Continue", text.Last);
     }
 
     [Fact]
