@@ -287,7 +287,7 @@ public class GameControler : MonoBehaviour {
         for (int i = 0; i < pBtnCards.Count; i++) {
             // Replaces each prefab reference with a live instance. Later code destroys and moves
             // these instances, not the prefabs.
-            pBtnCards[i] = Instantiate(pBtnCards[i], new Vector3(playerCardsPosX, playerCardsPosY, 0), Quaternion.identity) as GameObject;
+            pBtnCards[i] = Instantiate(pBtnCards[i], new Vector3(playerCardsPosX, playerCardsPosY, 0), Quaternion.identity);
             pBtnCards[i].transform.SetParent(canvas.transform, false);
             // Buttons start disabled. They are enabled only on the player's turn, for tiles that
             // fit the line.
@@ -322,7 +322,7 @@ public class GameControler : MonoBehaviour {
                 // below takes this branch.
                 if (tempCard.topVal == 1 && tempCard.bottomVal == 1)
                 {
-                    GameObject newCom = Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
+                    Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
 
                     // The line starts at the centre. Both ends begin at the same point, and a
                     // double lies upright, so both ends use id 1.
@@ -365,7 +365,7 @@ public class GameControler : MonoBehaviour {
                 CardScript tempCard = cardsC2[i].GetComponent<CardScript>();
                 if (tempCard.topVal == 1 && tempCard.bottomVal == 1)
                 {
-                    GameObject newCom = Instantiate(cardsC2[i], new Vector3(0, 0.3f, 0), Quaternion.identity) as GameObject;
+                    Instantiate(cardsC2[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
 
                     leftPosX = cardsC2[i].transform.position.x;
                     leftPosY = 0.3f;
@@ -403,7 +403,7 @@ public class GameControler : MonoBehaviour {
                 CardScript tempCard = cardsC3[i].GetComponent<CardScript>();
                 if (tempCard.topVal == 1 && tempCard.bottomVal == 1)
                 {
-                    GameObject newCom = Instantiate(cardsC3[i], new Vector3(0, 0.3f, 0), Quaternion.identity) as GameObject;
+                    Instantiate(cardsC3[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
 
                     leftPosX = cardsC3[i].transform.position.x;
                     leftPosY = 0.3f;
@@ -441,7 +441,7 @@ public class GameControler : MonoBehaviour {
                 CardScript tempCard = cardsP[i].GetComponent<CardScript>();
                 if (tempCard.topVal == 1 && tempCard.bottomVal == 1)
                 {
-                    GameObject newCom = Instantiate(cardsP[i], new Vector3(0, 0.3f, 0), Quaternion.identity) as GameObject;
+                    Instantiate(cardsP[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
                     leftPosX = cardsP[i].transform.position.x;
                     leftPosY = 0.3f;
                     rightPosX = cardsP[i].transform.position.x;
@@ -512,13 +512,13 @@ public class GameControler : MonoBehaviour {
                             // crosswise. The end ids record which one so the next step size fits.
                             if (tempCard.isBalak)
                             {
-                                GameObject newCom = Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
+                                Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 0));
                                 leftPosId = 1;
                                 rightPosId = 1;
                             }
                             else
                             {
-                                GameObject newCom = Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90));
                                 leftPosId = 2;
                                 rightPosId = 2;
                             }
@@ -568,13 +568,13 @@ public class GameControler : MonoBehaviour {
 
                             if (tempCard.isBalak)
                             {
-                                GameObject newCom = Instantiate(cardsC2[i], new Vector3(0, 0.3f, 0), Quaternion.identity) as GameObject;
+                                Instantiate(cardsC2[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
                                 leftPosId = 1;
                                 rightPosId = 1;
                             }
                             else
                             {
-                                GameObject newCom = Instantiate(cardsC2[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                Instantiate(cardsC2[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90));
                                 leftPosId = 2;
                                 rightPosId = 2;
                             }
@@ -621,13 +621,13 @@ public class GameControler : MonoBehaviour {
 
                             if (tempCard.isBalak)
                             {
-                                GameObject newCom = Instantiate(cardsC3[i], new Vector3(0, 0.3f, 0), Quaternion.identity) as GameObject;
+                                Instantiate(cardsC3[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
                                 leftPosId = 1;
                                 rightPosId = 1;
                             }
                             else
                             {
-                                GameObject newCom = Instantiate(cardsC3[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                Instantiate(cardsC3[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90));
                                 leftPosId = 2;
                                 rightPosId = 2;
                             }
@@ -729,7 +729,7 @@ public class GameControler : MonoBehaviour {
                                 if (!isMentokKanan && !isMentokBawah)
                                 {
                                     rightPosX = rightPosX + mediumDistance;
-                                    GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                    Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                     Debug.Log("LEMPAR KARTU");
                                     rightPosId = 1;
                                 }
@@ -738,13 +738,13 @@ public class GameControler : MonoBehaviour {
                                     if (rightPosId == 1)
                                     {
                                         rightPosY = rightPosY - mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         rightPosY = rightPosY - shortDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     rightPosId = 2;
@@ -754,13 +754,13 @@ public class GameControler : MonoBehaviour {
                                     if (rightPosId == 1)
                                     {
                                         rightPosX = rightPosX - shortDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         rightPosX = rightPosX - mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     rightPosId = 1;
@@ -785,13 +785,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -801,13 +801,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -821,13 +821,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosY = rightPosY - longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosY = rightPosY - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -837,13 +837,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosY = rightPosY - longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosY = rightPosY - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -857,13 +857,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -873,13 +873,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -910,7 +910,7 @@ public class GameControler : MonoBehaviour {
                                 if (!isMentokKiri && !isMentokAtas)
                                 {
                                     leftPosX = leftPosX - mediumDistance;
-                                    GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                    Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                     Debug.Log("LEMPAR KARTU");
                                     leftPosId = 1;
                                 }
@@ -919,13 +919,13 @@ public class GameControler : MonoBehaviour {
                                     if (leftPosId == 1)
                                     {
                                         leftPosY = leftPosY + mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         leftPosY = leftPosY + shortDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     leftPosId = 2;
@@ -935,13 +935,13 @@ public class GameControler : MonoBehaviour {
                                     if (leftPosId == 1)
                                     {
                                         leftPosX = leftPosX + shortDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         leftPosX = leftPosX + mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     leftPosId = 1;
@@ -957,13 +957,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -973,13 +973,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -993,13 +993,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosY = leftPosY + longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosY = leftPosY + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1009,13 +1009,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosY = leftPosY + longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosY = leftPosY + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1029,13 +1029,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1045,13 +1045,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC1[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1130,7 +1130,7 @@ public class GameControler : MonoBehaviour {
                                 if (!isMentokKiri && !isMentokAtas)
                                 {
                                     leftPosX = leftPosX - mediumDistance;
-                                    GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                    Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                     Debug.Log("LEMPAR KARTU");
                                     leftPosId = 1;
                                 }
@@ -1139,13 +1139,13 @@ public class GameControler : MonoBehaviour {
                                     if (leftPosId == 1)
                                     {
                                         leftPosY = leftPosY + mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         leftPosY = leftPosY + shortDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     leftPosId = 2;
@@ -1155,13 +1155,13 @@ public class GameControler : MonoBehaviour {
                                     if (leftPosId == 1)
                                     {
                                         leftPosX = leftPosX + shortDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         leftPosX = leftPosX + mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     leftPosId = 1;
@@ -1177,13 +1177,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1193,13 +1193,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1213,13 +1213,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosY = leftPosY + longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosY = leftPosY + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1229,13 +1229,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosY = leftPosY + longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosY = leftPosY + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1249,13 +1249,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1265,13 +1265,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1296,7 +1296,7 @@ public class GameControler : MonoBehaviour {
                                 if (!isMentokKanan && !isMentokBawah)
                                 {
                                     rightPosX = rightPosX + mediumDistance;
-                                    GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                    Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                     Debug.Log("LEMPAR KARTU");
                                     rightPosId = 1;
                                 }
@@ -1305,13 +1305,13 @@ public class GameControler : MonoBehaviour {
                                     if (rightPosId == 1)
                                     {
                                         rightPosY = rightPosY - mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         rightPosY = rightPosY - shortDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     rightPosId = 2;
@@ -1321,13 +1321,13 @@ public class GameControler : MonoBehaviour {
                                     if (rightPosId == 1)
                                     {
                                         rightPosX = rightPosX - shortDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         rightPosX = rightPosX - mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     rightPosId = 1;
@@ -1343,13 +1343,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -1359,13 +1359,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -1379,13 +1379,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosY = rightPosY - longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosY = rightPosY - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -1395,13 +1395,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosY = rightPosY - longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosY = rightPosY - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -1415,13 +1415,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -1431,13 +1431,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC2[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -1509,7 +1509,7 @@ public class GameControler : MonoBehaviour {
                                 if (!isMentokKiri && !isMentokAtas)
                                 {
                                     leftPosX = leftPosX - mediumDistance;
-                                    GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                    Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                     Debug.Log("LEMPAR KARTU");
                                     leftPosId = 1;
                                 }
@@ -1518,13 +1518,13 @@ public class GameControler : MonoBehaviour {
                                     if (leftPosId == 1)
                                     {
                                         leftPosY = leftPosY + mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         leftPosY = leftPosY + shortDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     leftPosId = 2;
@@ -1534,13 +1534,13 @@ public class GameControler : MonoBehaviour {
                                     if (leftPosId == 1)
                                     {
                                         leftPosX = leftPosX + shortDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         leftPosX = leftPosX + mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     leftPosId = 1;
@@ -1556,13 +1556,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1572,13 +1572,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1592,13 +1592,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosY = leftPosY + longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosY = leftPosY + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1608,13 +1608,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosY = leftPosY + longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosY = leftPosY + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1628,13 +1628,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.bottomVal;
@@ -1644,13 +1644,13 @@ public class GameControler : MonoBehaviour {
                                         if (leftPosId == 1)
                                         {
                                             leftPosX = leftPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             leftPosX = leftPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         leftVal = tempCard.topVal;
@@ -1675,7 +1675,7 @@ public class GameControler : MonoBehaviour {
                                 if (!isMentokKanan && !isMentokBawah)
                                 {
                                     rightPosX = rightPosX + mediumDistance;
-                                    GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                    Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                     Debug.Log("LEMPAR KARTU");
                                     rightPosId = 1;
                                 }
@@ -1684,13 +1684,13 @@ public class GameControler : MonoBehaviour {
                                     if (rightPosId == 1)
                                     {
                                         rightPosY = rightPosY - mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         rightPosY = rightPosY - shortDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     rightPosId = 2;
@@ -1700,13 +1700,13 @@ public class GameControler : MonoBehaviour {
                                     if (rightPosId == 1)
                                     {
                                         rightPosX = rightPosX - shortDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     else
                                     {
                                         rightPosX = rightPosX - mediumDistance;
-                                        GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                        Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                         Debug.Log("LEMPAR KARTU");
                                     }
                                     rightPosId = 1;
@@ -1722,13 +1722,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -1738,13 +1738,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX + mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX + longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -1758,13 +1758,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosY = rightPosY - longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosY = rightPosY - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -1774,13 +1774,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosY = rightPosY - longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosY = rightPosY - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -1794,13 +1794,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.bottomVal;
@@ -1810,13 +1810,13 @@ public class GameControler : MonoBehaviour {
                                         if (rightPosId == 1)
                                         {
                                             rightPosX = rightPosX - mediumDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         else
                                         {
                                             rightPosX = rightPosX - longDistance;
-                                            GameObject newCom = Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                                            Instantiate(cardsC3[i], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                                             Debug.Log("LEMPAR KARTU");
                                         }
                                         rightVal = tempCard.topVal;
@@ -1983,13 +1983,13 @@ public class GameControler : MonoBehaviour {
 
         if (tempCard.isBalak)
         {
-            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(0, 0.3f, 0), Quaternion.identity) as GameObject;
+            Instantiate(cardsP[tempIndex], new Vector3(0, 0.3f, 0), Quaternion.identity);
             leftPosId = 1;
             rightPosId = 1;
         }
         else
         {
-            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+            Instantiate(cardsP[tempIndex], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 90));
             leftPosId = 2;
             rightPosId = 2;
         }
@@ -2050,7 +2050,7 @@ public class GameControler : MonoBehaviour {
                 if (!isMentokKiri && !isMentokAtas)
                 {
                     leftPosX = leftPosX - mediumDistance;
-                    GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                    Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                     Debug.Log("LEMPAR KARTU");
                     leftPosId = 1;
                 }
@@ -2059,13 +2059,13 @@ public class GameControler : MonoBehaviour {
                     if (leftPosId == 1)
                     {
                         leftPosY = leftPosY + mediumDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                         Debug.Log("LEMPAR KARTU");
                     }
                     else
                     {
                         leftPosY = leftPosY + shortDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                         Debug.Log("LEMPAR KARTU");
                     }
                     leftPosId = 2;
@@ -2075,13 +2075,13 @@ public class GameControler : MonoBehaviour {
                     if (leftPosId == 1)
                     {
                         leftPosX = leftPosX + shortDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                         Debug.Log("LEMPAR KARTU");
                     }
                     else
                     {
                         leftPosX = leftPosX + mediumDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                         Debug.Log("LEMPAR KARTU");
                     }
                     leftPosId = 1;
@@ -2097,13 +2097,13 @@ public class GameControler : MonoBehaviour {
                         if (leftPosId == 1)
                         {
                             leftPosX = leftPosX - mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             leftPosX = leftPosX - longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         leftVal = tempCard.bottomVal;
@@ -2113,13 +2113,13 @@ public class GameControler : MonoBehaviour {
                         if (leftPosId == 1)
                         {
                             leftPosX = leftPosX - mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             leftPosX = leftPosX - longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         leftVal = tempCard.topVal;
@@ -2133,13 +2133,13 @@ public class GameControler : MonoBehaviour {
                         if (leftPosId == 1)
                         {
                             leftPosY = leftPosY + longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             leftPosY = leftPosY + mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 180));
                             Debug.Log("LEMPAR KARTU");
                         }
                         leftVal = tempCard.bottomVal;
@@ -2149,13 +2149,13 @@ public class GameControler : MonoBehaviour {
                         if (leftPosId == 1)
                         {
                             leftPosY = leftPosY + longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             leftPosY = leftPosY + mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.identity);
                             Debug.Log("LEMPAR KARTU");
                         }
                         leftVal = tempCard.topVal;
@@ -2169,13 +2169,13 @@ public class GameControler : MonoBehaviour {
                         if (leftPosId == 1)
                         {
                             leftPosX = leftPosX + mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             leftPosX = leftPosX + longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         leftVal = tempCard.bottomVal;
@@ -2185,13 +2185,13 @@ public class GameControler : MonoBehaviour {
                         if (leftPosId == 1)
                         {
                             leftPosX = leftPosX + mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             leftPosX = leftPosX + longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(leftPosX, leftPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         leftVal = tempCard.topVal;
@@ -2240,7 +2240,7 @@ public class GameControler : MonoBehaviour {
                 if (!isMentokKanan && !isMentokBawah)
                 {
                     rightPosX = rightPosX + mediumDistance;
-                    GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                    Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                     Debug.Log("LEMPAR KARTU");
                     rightPosId = 1;
                 }
@@ -2249,13 +2249,13 @@ public class GameControler : MonoBehaviour {
                     if (rightPosId == 1)
                     {
                         rightPosY = rightPosY - mediumDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                         Debug.Log("LEMPAR KARTU");
                     }
                     else
                     {
                         rightPosY = rightPosY - shortDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                         Debug.Log("LEMPAR KARTU");
                     }
                     rightPosId = 2;
@@ -2265,13 +2265,13 @@ public class GameControler : MonoBehaviour {
                     if (rightPosId == 1)
                     {
                         rightPosX = rightPosX - shortDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                         Debug.Log("LEMPAR KARTU");
                     }
                     else
                     {
                         rightPosX = rightPosX - mediumDistance;
-                        GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                        Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                         Debug.Log("LEMPAR KARTU");
                     }
                     rightPosId = 1;
@@ -2287,13 +2287,13 @@ public class GameControler : MonoBehaviour {
                         if (rightPosId == 1)
                         {
                             rightPosX = rightPosX + mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             rightPosX = rightPosX + longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         rightVal = tempCard.bottomVal;
@@ -2303,13 +2303,13 @@ public class GameControler : MonoBehaviour {
                         if (rightPosId == 1)
                         {
                             rightPosX = rightPosX + mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             rightPosX = rightPosX + longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         rightVal = tempCard.topVal;
@@ -2323,13 +2323,13 @@ public class GameControler : MonoBehaviour {
                         if (rightPosId == 1)
                         {
                             rightPosY = rightPosY - longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             rightPosY = rightPosY - mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.identity);
                             Debug.Log("LEMPAR KARTU");
                         }
                         rightVal = tempCard.bottomVal;
@@ -2339,13 +2339,13 @@ public class GameControler : MonoBehaviour {
                         if (rightPosId == 1)
                         {
                             rightPosY = rightPosY - longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             rightPosY = rightPosY - mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 180));
                             Debug.Log("LEMPAR KARTU");
                         }
                         rightVal = tempCard.topVal;
@@ -2359,13 +2359,13 @@ public class GameControler : MonoBehaviour {
                         if (rightPosId == 1)
                         {
                             rightPosX = rightPosX - mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             rightPosX = rightPosX - longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, -90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         rightVal = tempCard.bottomVal;
@@ -2375,13 +2375,13 @@ public class GameControler : MonoBehaviour {
                         if (rightPosId == 1)
                         {
                             rightPosX = rightPosX - mediumDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         else
                         {
                             rightPosX = rightPosX - longDistance;
-                            GameObject newCom = Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90)) as GameObject;
+                            Instantiate(cardsP[tempIndex], new Vector3(rightPosX, rightPosY, 0), Quaternion.Euler(0, 0, 90));
                             Debug.Log("LEMPAR KARTU");
                         }
                         rightVal = tempCard.topVal;
