@@ -512,7 +512,7 @@ public class GameControler : MonoBehaviour {
                             // crosswise. The end ids record which one so the next step size fits.
                             if (tempCard.isBalak)
                             {
-                                Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.Euler(0, 0, 0));
+                                Instantiate(cardsC1[i], new Vector3(0, 0.3f, 0), Quaternion.identity);
                                 leftPosId = 1;
                                 rightPosId = 1;
                             }
