@@ -2503,8 +2503,7 @@ public class GameControler : MonoBehaviour {
         {
             // Walks backwards from the last tile, so RemoveAt always takes the final entry and the
             // remaining indexes stay valid. The hand is empty afterwards, ready for the next deal.
-            int tempIndex = cardsC1.Count;
-            int i = tempIndex - 1;
+            int i = cardsC1.Count - 1;
             while (cardsC1.Count > 0)
             {
 
@@ -2526,8 +2525,7 @@ public class GameControler : MonoBehaviour {
 
         if (cardsC2.Count > 0)
         {
-            int tempIndex = cardsC2.Count;
-            int i = tempIndex - 1;
+            int i = cardsC2.Count - 1;
             while (cardsC2.Count > 0)
             {
 
@@ -2547,8 +2545,7 @@ public class GameControler : MonoBehaviour {
 
         if (cardsC3.Count > 0)
         {
-            int tempIndex = cardsC3.Count;
-            int i = tempIndex - 1;
+            int i = cardsC3.Count - 1;
             while (cardsC3.Count > 0)
             {
 
@@ -2569,8 +2566,7 @@ public class GameControler : MonoBehaviour {
 
         if (cardsP.Count > 0)
         {
-            int tempIndex = cardsP.Count;
-            int i = tempIndex - 1;
+            int i = cardsP.Count - 1;
             while (cardsP.Count > 0)
             {
                 CardScript tempCard = cardsP[i].GetComponent<CardScript>();
