@@ -43,10 +43,10 @@ public class GameControler : MonoBehaviour {
     /// Pool of undealt deck indexes. The deal loop empties it, so it starts empty for each new
     /// round.
     /// </summary>
-    private List<int> list = new List<int>();
+    private List<int> undealt = new List<int>();
     private int maxCards = 28;
 
-    private int randomDeck, index, currentTurn;
+    private int deckIndex, index, currentTurn;
 
     /// <summary>
     /// Pip value showing at each open end of the line. A tile is playable when either half matches
@@ -259,28 +259,28 @@ public class GameControler : MonoBehaviour {
         }
 
         // Fills the pool with deck indexes 0 to 27.
-        for (int i = 0; i < maxCards; i++) list.Add(i);
+        for (int i = 0; i < maxCards; i++) undealt.Add(i);
 
         // Draws without replacement. The count after each removal decides the seat: 27 to 21 go to
         // com1, 20 to 14 to com2, 13 to 7 to com3, and 6 to 0 to the player, seven tiles each.
-        while (list.Count > 0) {
-            index = Random.Range(0, list.Count);
+        while (undealt.Count > 0) {
+            index = Random.Range(0, undealt.Count);
 
-            randomDeck = list[index];
+            deckIndex = undealt[index];
 
-            list.RemoveAt(index);
+            undealt.RemoveAt(index);
 
-            if (list.Count > 20) {
-                cardsC1.Add(cards[randomDeck]);
-            } else if (list.Count > 13) {
-                cardsC2.Add(cards[randomDeck]);
-            } else if (list.Count > 6) {
-                cardsC3.Add(cards[randomDeck]);
+            if (undealt.Count > 20) {
+                cardsC1.Add(cards[deckIndex]);
+            } else if (undealt.Count > 13) {
+                cardsC2.Add(cards[deckIndex]);
+            } else if (undealt.Count > 6) {
+                cardsC3.Add(cards[deckIndex]);
             } else {
-                cardsP.Add(cards[randomDeck]);
+                cardsP.Add(cards[deckIndex]);
                 // The player also gets the matching button prefab at the same deck index, which
                 // keeps pBtnCards parallel to cardsP.
-                pBtnCards.Add(btnCards[randomDeck]);
+                pBtnCards.Add(btnCards[deckIndex]);
             }
         }
 
